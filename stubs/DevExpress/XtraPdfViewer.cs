@@ -118,7 +118,7 @@ namespace DevExpress.XtraPdfViewer
       {
         document.PrintPage += (s, e) =>
         {
-          e.Graphics.ScaleTransform(100f / 72, 100f / 72);
+          e.Graphics.PageUnit = GraphicsUnit.Point;
           DrawPage(e.Graphics);
         };
         document.Print();
