@@ -45,9 +45,10 @@ namespace Calvirix.Util.License3
 
   public static class LicenseRenew
   {
+    // The purchase page goes to the desktop's browser through xdg-open.
     public static void Execute(License license)
     {
-      Process.Start("http://www.vendor.example/purchase/Hipaa837to1500");
+      Process.Start("xdg-open", "http://www.vendor.example/purchase/Hipaa837to1500");
     }
   }
 
