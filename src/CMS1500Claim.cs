@@ -41,7 +41,7 @@ namespace Calvirix.Hipaa.App.Recon
     {
       Dictionary<string, string> f = new Dictionary<string, string>();
       bool hasClaim = _claim.ContainsKey("CLM");
-      string patient = PatientLoop, causes = Value("CLM", "CLM", 11), frequency = Component(Value("CLM", "CLM", 5), 2);
+      string patient = PatientLoop, causes = Value("CLM", "CLM", 11), frequency = Component(Value("CLM", "CLM", 5), 3);
       f["Carrier_Name"] = Name("PR");
       f["Carrier_Street"] = Street("PR");
       f["Carrier_CityStateZip"] = CityStateZip("PR");

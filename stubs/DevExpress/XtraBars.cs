@@ -161,6 +161,7 @@ namespace DevExpress.XtraBars
         bar.Strip.Items.AddRange(Build(bar.LinksPersistInfo, bar == MainMenu));
         Form.Controls.Add(bar.Strip);
       }
+      Form.MainMenuStrip = (MenuStrip)MainMenu.Strip;
       Form.KeyPreview = true;
       Form.KeyDown += (s, e) =>
       {
