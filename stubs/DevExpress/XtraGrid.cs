@@ -58,7 +58,7 @@ namespace DevExpress.XtraGrid
 
     public GridControl()
     {
-      foreach (string move in new[] { "|<", "<", ">", ">|" }) _navigator.Items.Add(move, null, (s, e) => Move(move));
+      foreach (string move in new[] { "|<", "<", ">", ">|" }) _navigator.Items.Add(move, null, (s, e) => MoveTo(move));
       _navigator.Items.Add(_record);
       Panel findPanel = new Panel { Dock = DockStyle.Top, Height = _find.Height + 4, Padding = new Padding(2) };
       findPanel.Controls.AddRange(new Control[] { _find, new Label { Text = "Find:", Dock = DockStyle.Left, AutoSize = true } });
@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid
       FocusRow(Table.Rows.Count > 0 ? 0 : int.MinValue);
     }
 
-    void Move(string move)
+    void MoveTo(string move)
     {
       int count = Table.Rows.Count, row = Math.Max(_focused, 0);
       if (count == 0) return;

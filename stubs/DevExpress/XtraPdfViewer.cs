@@ -31,8 +31,8 @@ namespace DevExpress.XtraPdfViewer
   {
     const int PageMargin = 10;
     static readonly float[] ZoomSteps = { 10, 25, 50, 75, 100, 125, 150, 200, 300, 400, 500 };
+    // The form fields' boxes, in points from the page's top left corner, and their values, by field name.
     readonly Dictionary<string, RectangleF> _bounds = new Dictionary<string, RectangleF>();
-    // The form fields' values by field name, in points from the page's top left corner.
     internal readonly Dictionary<string, string> Values = new Dictionary<string, string>();
     SizeF _page;
     PdfZoomMode _zoomMode;
