@@ -41,7 +41,8 @@ namespace Calvirix.Hipaa.App.Recon
     {
       Dictionary<string, string> f = new Dictionary<string, string>();
       bool hasClaim = _claim.ContainsKey("CLM");
-      string patient = PatientLoop, causes = Value("CLM", "CLM", 11), frequency = Component(Value("CLM", "CLM", 5), 3);
+      string patient = PatientLoop, causes = Value("CLM", "CLM", 11), facility = Value("CLM", "CLM", 5), assignment = Value("CLM", "CLM", 7);
+      string frequency = Component(facility, 3), ein = Value("85", "REF", 2, "EI"), ssn = Value("85", "REF", 2, "SY");
       f["Carrier_Name"] = Name("PR");
       f["Carrier_Street"] = Street("PR");
       f["Carrier_CityStateZip"] = CityStateZip("PR");
@@ -90,12 +91,12 @@ namespace Calvirix.Hipaa.App.Recon
       for (int i = 0; i < 6; i++)
       {
         Loops line = i < _lines.Count ? _lines[i] : new Loops();
-        string n = (i + 1).ToString(), procedure = Value(line, "LX", "SV1", 1), pointers = Value(line, "LX", "SV1", 7);
+        string n = (i + 1).ToString(), procedure = Value(line, "LX", "SV1", 1), pointers = Value(line, "LX", "SV1", 7), place = Value(line, "LX", "SV1", 5);
         string[] dates = Value(line, "LX", "DTP", 3, "472").Split('-');
         bool hasLine = line.Count > 0;
         f["24A_From" + n] = FormatDate(dates[0], "MM dd yy");
         f["24A_To" + n] = FormatDate(dates[dates.Length - 1], "MM dd yy");
-        f["24B_Place" + n] = !hasLine ? "" : Value(line, "LX", "SV1", 5) != "" ? Value(line, "LX", "SV1", 5) : Component(Value("CLM", "CLM", 5), 1);
+        f["24B_Place" + n] = !hasLine ? "" : place != "" ? place : Component(facility, 1);
         f["24C_EMG" + n] = Value(line, "LX", "SV1", 9);
         f["24D_Procedure" + n] = Component(procedure, 2);
         f["24D_Modifier" + n] = string.Join(" ", procedure.Split(_component).Skip(2));
@@ -105,10 +106,10 @@ namespace Calvirix.Hipaa.App.Recon
         f["24J_NPI" + n] = !hasLine ? "" : line.ContainsKey("82") ? Value(line, "82", "NM1", 9) : Value("82", "NM1", 9);
       }
 
-      f["25_TaxId"] = Value("85", "REF", 2, "EI") + Value("85", "REF", 2, "SY");
-      f["25_Type"] = Value("85", "REF", 2, "EI") != "" ? "EIN" : Value("85", "REF", 2, "SY") != "" ? "SSN" : "";
+      f["25_TaxId"] = ein + ssn;
+      f["25_Type"] = ein != "" ? "EIN" : ssn != "" ? "SSN" : "";
       f["26_Account"] = PatientAccountNo;
-      f["27_Assignment"] = YesNo(Value("CLM", "CLM", 7) != "", Value("CLM", "CLM", 7) != "C");
+      f["27_Assignment"] = YesNo(assignment != "", assignment != "C");
       f["28_Total"] = hasClaim ? FormatMoney(TotalCharge) : "";
       f["29_Paid"] = FormatMoney(ParseMoney(Value("CLM", "AMT", 2, "F5")));
       f["31_Signature"] = Name(_claim.ContainsKey("82") ? "82" : "85");
