@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Pdf;
 using DevExpress.XtraPdfViewer;
-using DX = Calvirix.Hipaa.H2C1500;
 using Calvirix.Hipaa.App.Recon;
 using Calvirix.Util;
 using Calvirix.Util.License3;
@@ -216,35 +215,35 @@ namespace Calvirix.Hipaa.H2C1500
 
     private void SaveDisplay()
     {
-      DX.Properties.Settings.Default.WinState = this.WindowState;
+      Properties.Settings.Default.WinState = this.WindowState;
       if (this.WindowState == FormWindowState.Normal)
       {
-        DX.Properties.Settings.Default.WinLocation = this.Location;
-        DX.Properties.Settings.Default.WinSize = this.Size;
+        Properties.Settings.Default.WinLocation = this.Location;
+        Properties.Settings.Default.WinSize = this.Size;
       }
       else
       {
         // When maximized or minimized, Location and Size describe that state, so the normal bounds
         // are taken from RestoreBounds instead.
-        DX.Properties.Settings.Default.WinLocation = this.RestoreBounds.Location;
-        DX.Properties.Settings.Default.WinSize = this.RestoreBounds.Size;
+        Properties.Settings.Default.WinLocation = this.RestoreBounds.Location;
+        Properties.Settings.Default.WinSize = this.RestoreBounds.Size;
       }
-      DX.Properties.Settings.Default.SplitterPosition = splitContainerControl1.SplitterPosition;
-      DX.Properties.Settings.Default.ZoomMode = pdfViewer1.ZoomMode.ToString();
+      Properties.Settings.Default.SplitterPosition = splitContainerControl1.SplitterPosition;
+      Properties.Settings.Default.ZoomMode = pdfViewer1.ZoomMode.ToString();
       // A factor is stored only for Custom zoom; other modes store 0, and RestoreDisplay reads the
       // factor only when the mode is Custom.
-      DX.Properties.Settings.Default.ZoomFactor = (pdfViewer1.ZoomMode == DevExpress.XtraPdfViewer.PdfZoomMode.Custom) ? pdfViewer1.ZoomFactor : 0;
-      DX.Properties.Settings.Default.Save();
+      Properties.Settings.Default.ZoomFactor = (pdfViewer1.ZoomMode == DevExpress.XtraPdfViewer.PdfZoomMode.Custom) ? pdfViewer1.ZoomFactor : 0;
+      Properties.Settings.Default.Save();
     }
 
     private void RestoreDisplay()
     {
       //---- Set window dimension and location.
-      if (DX.Properties.Settings.Default.WinState == FormWindowState.Maximized) this.WindowState = FormWindowState.Maximized;
+      if (Properties.Settings.Default.WinState == FormWindowState.Maximized) this.WindowState = FormWindowState.Maximized;
       else
       {
-        Size size = DX.Properties.Settings.Default.WinSize;
-        Point loc = DX.Properties.Settings.Default.WinLocation;
+        Size size = Properties.Settings.Default.WinSize;
+        Point loc = Properties.Settings.Default.WinLocation;
         // A stored size under 10 pixels in either direction, such as an unset setting, falls back
         // to 640x480 at (10,10).
         if (size.Width < 10 || size.Height < 10)
@@ -257,13 +256,13 @@ namespace Calvirix.Hipaa.H2C1500
       }
 
       //---- Set Splitter position.
-      splitContainerControl1.SplitterPosition = DX.Properties.Settings.Default.SplitterPosition;
+      splitContainerControl1.SplitterPosition = Properties.Settings.Default.SplitterPosition;
 
       //---- Set PDF Form zoom mode.
       // Ref: https://documentation.devexpress.com/WindowsForms/DevExpress.XtraPdfViewer.PdfZoomMode.fields
       PdfZoomMode usrZoomMode;
       // An empty or unrecognised stored mode fails to parse and gives FitToWidth.
-      if (Enum.TryParse<PdfZoomMode>(DX.Properties.Settings.Default.ZoomMode, out usrZoomMode))
+      if (Enum.TryParse<PdfZoomMode>(Properties.Settings.Default.ZoomMode, out usrZoomMode))
       {
         if (usrZoomMode == PdfZoomMode.Custom)
         {
@@ -272,7 +271,7 @@ namespace Calvirix.Hipaa.H2C1500
             // The mode is set to Custom before the factor. If the stored factor is rejected, the
             // catch falls back to FitToWidth.
             pdfViewer1.ZoomMode = usrZoomMode;
-            pdfViewer1.ZoomFactor = DX.Properties.Settings.Default.ZoomFactor;
+            pdfViewer1.ZoomFactor = Properties.Settings.Default.ZoomFactor;
           }
           catch (Exception ex)
           {
